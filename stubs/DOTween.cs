@@ -1,0 +1,2 @@
+// Stand-in for DOTween.
+namespace DG.Tweening { public static class DOTween { } }
