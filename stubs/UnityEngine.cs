@@ -6,7 +6,7 @@ using System.Reflection;
 
 namespace UnityEngine;
 
-public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
+public enum SendMessageOptions { DontRequireReceiver }
 
 public class Object
 {
