@@ -57,8 +57,8 @@ public class RCC_EnterExitPlayer : MonoBehaviour {
             isCloseToVehicle = false;
 
             // The vehicle is found by its Player tag, not from the ring that was touched.
-            GameObject player = GameObject.FindGameObjectWithTag("Player");
-            RCC_CarControllerV3 car = player.GetComponent<RCC_CarControllerV3>();
+            GameObject vehicle = GameObject.FindGameObjectWithTag("Player");
+            RCC_CarControllerV3 car = vehicle.GetComponent<RCC_CarControllerV3>();
             car.SendMessage("Act", rootOfPlayer, SendMessageOptions.DontRequireReceiver);
             GetInFlag = false;
             GetInButton.gameObject.SetActive(false);
