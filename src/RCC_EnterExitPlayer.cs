@@ -61,7 +61,7 @@ public class RCC_EnterExitPlayer : MonoBehaviour {
             RCC_CarControllerV3 car = vehicle.GetComponent<RCC_CarControllerV3>();
             car.SendMessage("Act", rootOfPlayer, SendMessageOptions.DontRequireReceiver);
             GetInFlag = false;
-            GetInButton.gameObject.SetActive(false);
+            GetInButton.SetActive(false);
             TPSControlUI.SetActive(false);
             VControlUI.SetActive(true);
             arrow.SetActive(false);
@@ -101,7 +101,7 @@ public class RCC_EnterExitPlayer : MonoBehaviour {
         if(col.gameObject.name=="Ring")
         {
             isCloseToVehicle = true;
-            GetInButton.gameObject.SetActive(isCloseToVehicle);
+            GetInButton.SetActive(isCloseToVehicle);
         }
     }
 
@@ -110,7 +110,7 @@ public class RCC_EnterExitPlayer : MonoBehaviour {
         if (col.gameObject.name == "Ring")
         {
             isCloseToVehicle = false;
-            GetInButton.gameObject.SetActive(isCloseToVehicle);
+            GetInButton.SetActive(isCloseToVehicle);
         }
     }
 }

@@ -24,7 +24,6 @@ public class GameObject : Object
     public string tag;
     public bool activeSelf = true;
     public Transform transform;
-    public GameObject gameObject { get { return this; } }
 
     public GameObject(string name) { this.name = name; transform = AddComponent<Transform>(); scene.Add(this); }
 
